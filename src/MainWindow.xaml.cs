@@ -38,6 +38,7 @@ namespace DynamicDataPieChart
 
             //Asynchronysly Thread is used to Add the Data one by one for UI control
             Thread dynamicUpdateThread = new Thread(CheckThreading);
+            dynamicUpdateThread.IsBackground = true;
             dynamicUpdateThread.Start();
         }
 
