@@ -37,12 +37,12 @@ namespace DynamicDataPieChart
             
 
             //Asynchronysly Thread is used to Add the Data one by one for UI control
-            Thread dynamicUpdateThread = new Thread(CheckThreading);
+            Thread dynamicUpdateThread = new Thread(AddDataOneByOne);
             dynamicUpdateThread.IsBackground = true;
             dynamicUpdateThread.Start();
         }
 
-        public void CheckThreading()
+        public void AddDataOneByOne()
         {
             // Runs six times, i = 0 to 5, adding one entry every five seconds after the first
             // wait.
